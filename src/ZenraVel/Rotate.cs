@@ -1,0 +1,25 @@
+using UnityEngine;
+
+namespace ZenraVel
+{
+/// <summary>
+/// Spins the object each frame by degrees per second on each axis.
+/// </summary>
+public class Rotate : MonoBehaviour {
+
+	 public  int x = 5;
+        public  int y = 3;
+
+        public  int z = 5;
+
+        // Update is called once per frame
+        public void Update()
+        {
+            transform.Rotate(Vector3.right, x * Time.deltaTime);
+            transform.Rotate(Vector3.up, y * Time.deltaTime);
+            // Vector3.down is the negated up axis, so the net rotation around up is y minus z
+            // degrees per second.
+            transform.Rotate(Vector3.down, z * Time.deltaTime);
+        }
+}
+}
