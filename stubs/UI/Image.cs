@@ -1,0 +1,6 @@
+// Stand-in for Unity's UI Image.
+namespace UnityEngine.UI;
+
+public class Image : Behaviour
+{
+}
