@@ -17,9 +17,8 @@ public class EncherGasolina : MonoBehaviour
     {
         
         RCCCarControllerV2.ActiveGaso = true;
-        // An absent "Dinhero" key reads as 0, so the first press stores -20.
-        PlayerPrefs.SetFloat("Dinhero", PlayerPrefs.GetFloat("Dinhero") - 20);
-        Debug.Log("Chegou ate aqui.. voce tem Dinheiro: " + PlayerPrefs.GetFloat("Dinhero"));
+        PlayerPrefs.SetFloat("Dinheiro", PlayerPrefs.GetFloat("Dinheiro") - 20);
+        Debug.Log("Chegou ate aqui.. voce tem Dinheiro: " + PlayerPrefs.GetFloat("Dinheiro"));
 
     }
 

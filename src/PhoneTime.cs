@@ -9,9 +9,8 @@ public class PhoneTime : MonoBehaviour
 
     void Update()
     {
-        // Minutes are not zero padded, so 9:05 shows as "9 : 5".
-        timeTXT.text = DateTime.Now.Hour.ToString() + " : " + DateTime.Now.Minute.ToString();     
-        // Shows the date part with a midnight time, formatted by the device culture.
-        dateTXT.text = DateTime.Now.Date.ToString();    
+        timeTXT.text = DateTime.Now.Hour.ToString() + " : " + DateTime.Now.Minute.ToString("00");     
+        // Shows the date alone, in the device culture's short date.
+        dateTXT.text = DateTime.Now.ToShortDateString();    
     }
 }

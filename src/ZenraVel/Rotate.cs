@@ -17,9 +17,7 @@ public class Rotate : MonoBehaviour {
         {
             transform.Rotate(Vector3.right, x * Time.deltaTime);
             transform.Rotate(Vector3.up, y * Time.deltaTime);
-            // Vector3.down is the negated up axis, so the net rotation around up is y minus z
-            // degrees per second.
-            transform.Rotate(Vector3.down, z * Time.deltaTime);
+            transform.Rotate(Vector3.forward, z * Time.deltaTime);
         }
 }
 }
