@@ -119,9 +119,7 @@ public class Cena
         c.Novo("GPS", "GPS").AddComponent<GPS>();
         for (int i = 0; i < 3; i++)
         {
-            GameObject entrega = c.Novo("Entrega" + i, "entregas");
-            entrega.AddComponent<Collider>();
-            entrega.AddComponent<Entrega>();
+            c.Novo("Entrega" + i, "entregas").AddComponent<Entrega>();
         }
         c.Novo("Zona").AddComponent<Destinos>().btn_pos = c.Botao("btn_pos", k.canvasMotor);
         c.Novo("Posto", "Posto").AddComponent<Collider>();
