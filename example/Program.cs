@@ -38,11 +38,12 @@ Console.WriteLine("In again: prompt " + Ligado(c["AbrirPorta"]));
 Clicar(c["AbrirPorta"].GetComponent<Button>());
 Console.WriteLine($"Into the car: player {Ligado(jogador)}, car canvas {Ligado(c["canvasMotor"])}, car camera {Camera(c["cameraRC"])}, walking camera {Camera(c["camera_jogador"])}, controls {Ligado(c["Controle_Jogador"])}");
 
-c["Carro"].SendMessage("OnTriggerStay", c["Posto"].GetComponent<Collider>());
+Collider posto = c["Posto"].GetComponent<Collider>();
+c["Carro"].SendMessage("OnTriggerStay", posto);
 Console.WriteLine("At the fuel station: fill-up button " + Ligado(c["GasolinaButton"]));
 Clicar(c["GasolinaButton"].GetComponent<Button>());
 Console.WriteLine($"Filled up: money {PlayerPrefs.GetFloat("Dinheiro")}, ActiveGaso {RCCCarControllerV2.ActiveGaso}");
-c["Carro"].SendMessage("OnTriggerExit", c["Posto"].GetComponent<Collider>());
+c["Carro"].SendMessage("OnTriggerExit", posto);
 
 Destinos destinos = c["Zona"].GetComponent<Destinos>();
 c["Zona"].SendMessage("OnTriggerEnter", corpo);
