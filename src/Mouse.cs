@@ -78,7 +78,7 @@ public class Mouse : MonoBehaviour,IPointerDownHandler,IPointerUpHandler {
 
                 // Resetting ID to -1 and PrimeiroToque lets the next right-side touch take over
                 // aiming.
-                if (touch.phase == TouchPhase.Ended && PrimeiroToque && touch.fingerId == ID)
+                if ((touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled) && PrimeiroToque && touch.fingerId == ID)
                 {
                     MovendoMira = false;
                
