@@ -91,8 +91,7 @@ public class CONFIG : MonoBehaviour
   	   cameraRC.GetComponent<Camera>().enabled = true;
   	   CamOficina.GetComponent<Camera>().enabled = false; 
   	   
-  	   Editar te = carroSelecionado.GetComponent<Editar>(); 
-  	   te.sairdaGaragem(); 	
+  	   carroSelecionado.GetComponent<Editar>().sairdaGaragem();
   		
   	}
    
