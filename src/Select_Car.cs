@@ -84,8 +84,8 @@ public class Select_Car : MonoBehaviour
     void Update()
     {
 
-        valorText.text = "" + Cars[carAtual].valor.ToString("C");
-        dinheiro.text = "" + PlayerPrefs.GetFloat("Dinheiro").ToString("C");
+        valorText.text = Cars[carAtual].valor.ToString("C");
+        dinheiro.text = PlayerPrefs.GetFloat("Dinheiro").ToString("C");
 
 
         if (grana != PlayerPrefs.GetFloat("Dinheiro"))
