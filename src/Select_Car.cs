@@ -99,24 +99,24 @@ public class Select_Car : MonoBehaviour
         // range.
         if (carAtual < Cars.Count - 1)
         {
-            prox.GetComponent<Button>().enabled = true;
+            prox.enabled = true;
             prox.GetComponent<Image>().enabled = true;
         }
         else
         {
-            prox.GetComponent<Button>().enabled = false;
+            prox.enabled = false;
             prox.GetComponent<Image>().enabled = false;
         }
 
 
         if (carAtual > 0)
         {
-            ant.GetComponent<Button>().enabled = true;
+            ant.enabled = true;
             ant.GetComponent<Image>().enabled = true;
         }
         else
         {
-            ant.GetComponent<Button>().enabled = false;
+            ant.enabled = false;
             ant.GetComponent<Image>().enabled = false;
         }
 
