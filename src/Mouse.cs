@@ -52,7 +52,7 @@ public class Mouse : MonoBehaviour,IPointerDownHandler,IPointerUpHandler {
                 if (touch.phase == TouchPhase.Moved && PrimeiroToque && touch.fingerId == ID)
                 {
                     TouchPad.x = touch.deltaPosition.x;
-                    TouchPad.y = (touch.deltaPosition.y);
+                    TouchPad.y = touch.deltaPosition.y;
                     // Example: a 4 pixel drag at 350 sensitivity and 0.02 s frame time gives 28;
                     // inverterX of -1 flips the sign.
                     TouchPad.x *= sensibilidadeX * Time.deltaTime * inverterX;
