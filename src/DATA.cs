@@ -25,7 +25,7 @@ public class DATA : MonoBehaviour {
             Destroy(Player[0]);
         }
         
-        DontDestroyOnLoad(transform.gameObject);
+        DontDestroyOnLoad(gameObject);
     }
 
     void Start () 
